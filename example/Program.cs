@@ -20,5 +20,6 @@ location.Update();
 
 Console.WriteLine($"Pick {location.PickPoint.transform.position} turned {location.PickPoint.transform.rotation.eulerAngles}");
 Console.WriteLine($"Mid {location.MidPoint.transform.position} turned {location.MidPoint.transform.rotation.eulerAngles}");
+Console.WriteLine($"Drop {location.DropPoint.transform.position} turned {location.DropPoint.transform.rotation.eulerAngles}");
 Console.WriteLine($"Timer {PlayerPrefs.GetInt("Timer")}");
 Console.WriteLine($"Mid {PlayerPrefs.GetInt("Mid")}");

@@ -29,7 +29,9 @@ public class LocationBehaviourTests
         Assert.Equal(1, Time.timeScale);
         Assert.Equal(new Vector3(1158.1f, 15.1f, 731f), location.PickPoint.transform.position);
         Assert.Equal(new Vector3(0f, 15.1f, 0f), location.MidPoint.transform.position);
+        Assert.Equal(new Vector3(1123.2f, 15.1f, 738.9f), location.DropPoint.transform.position);
         Assert.Equal(new Vector3(270f, 0f, 0f), location.PickPoint.transform.rotation.eulerAngles);
+        Assert.Equal(new Vector3(270f, 0f, 0f), location.DropPoint.transform.rotation.eulerAngles);
         Assert.Equal(30, PlayerPrefs.GetInt("Timer"));
         Assert.Equal(0, PlayerPrefs.GetInt("Mid"));
     }

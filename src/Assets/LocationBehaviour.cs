@@ -875,12 +875,20 @@ public class LocationBehaviour : MonoBehaviour
                 Convert.ToSingle(HashtableLocation[midy]),
                 Convert.ToSingle(HashtableLocation[midz])
             );
+            DropPoint.transform.position = new Vector3(
+                Convert.ToSingle(HashtableLocation[dropx]),
+                Convert.ToSingle(HashtableLocation[dropy]),
+                Convert.ToSingle(HashtableLocation[dropz])
+            );
 
             PickPoint.transform.rotation = Quaternion.Euler(Convert.ToSingle(
                 HashtableLocation[pickxryz]), Convert.ToSingle(HashtableLocation[pickyryz]), Convert.ToSingle(HashtableLocation[pickzryz])
             );
             MidPoint.transform.rotation = Quaternion.Euler(Convert.ToSingle(
                 HashtableLocation[midxryz]), Convert.ToSingle(HashtableLocation[midyryz]), Convert.ToSingle(HashtableLocation[midzryz])
+            );
+            DropPoint.transform.rotation = Quaternion.Euler(Convert.ToSingle(
+                HashtableLocation[dropxryz]), Convert.ToSingle(HashtableLocation[dropyryz]), Convert.ToSingle(HashtableLocation[dropzryz])
             );
 
             PlayerPrefs.SetInt("Timer", Convert.ToInt32(HashtableLocation[timer]));
