@@ -853,17 +853,17 @@ public class LocationBehaviour : MonoBehaviour
             string midx = "Map" + Map + "Level" + Level + "MidX";
             string midy = "Map" + Map + "Level" + Level + "MidY";
             string midz = "Map" + Map + "Level" + Level + "MidZ";
-            string pickxryz = "Map" + Map + "Level" + Level + "PickXRotation";
-            string pickyryz = "Map" + Map + "Level" + Level + "PickYRotation";
-            string pickzryz = "Map" + Map + "Level" + Level + "PickZRotation";
-            string dropxryz = "Map" + Map + "Level" + Level + "DropXRotation";
-            string dropyryz = "Map" + Map + "Level" + Level + "DropYRotation";
-            string dropzryz = "Map" + Map + "Level" + Level + "DropZRotation";
-            string midxryz = "Map" + Map + "Level" + Level + "MidXRotation";
-            string midyryz = "Map" + Map + "Level" + Level + "MidYRotation";
-            string midzryz = "Map" + Map + "Level" + Level + "MidZRotation";
+            string pickxrotation = "Map" + Map + "Level" + Level + "PickXRotation";
+            string pickyrotation = "Map" + Map + "Level" + Level + "PickYRotation";
+            string pickzrotation = "Map" + Map + "Level" + Level + "PickZRotation";
+            string dropxrotation = "Map" + Map + "Level" + Level + "DropXRotation";
+            string dropyrotation = "Map" + Map + "Level" + Level + "DropYRotation";
+            string dropzrotation = "Map" + Map + "Level" + Level + "DropZRotation";
+            string midxrotation = "Map" + Map + "Level" + Level + "MidXRotation";
+            string midyrotation = "Map" + Map + "Level" + Level + "MidYRotation";
+            string midzrotation = "Map" + Map + "Level" + Level + "MidZRotation";
             string timer = "Map" + Map + "Level" + Level + "Timer";
-            string midd = "Map" + Map + "Level" + Level + "Mid";
+            string mid = "Map" + Map + "Level" + Level + "Mid";
 
             PickPoint.transform.position = new Vector3(
                 Convert.ToSingle(HashtableLocation[pickx]),
@@ -882,17 +882,17 @@ public class LocationBehaviour : MonoBehaviour
             );
 
             PickPoint.transform.rotation = Quaternion.Euler(Convert.ToSingle(
-                HashtableLocation[pickxryz]), Convert.ToSingle(HashtableLocation[pickyryz]), Convert.ToSingle(HashtableLocation[pickzryz])
+                HashtableLocation[pickxrotation]), Convert.ToSingle(HashtableLocation[pickyrotation]), Convert.ToSingle(HashtableLocation[pickzrotation])
             );
             MidPoint.transform.rotation = Quaternion.Euler(Convert.ToSingle(
-                HashtableLocation[midxryz]), Convert.ToSingle(HashtableLocation[midyryz]), Convert.ToSingle(HashtableLocation[midzryz])
+                HashtableLocation[midxrotation]), Convert.ToSingle(HashtableLocation[midyrotation]), Convert.ToSingle(HashtableLocation[midzrotation])
             );
             DropPoint.transform.rotation = Quaternion.Euler(Convert.ToSingle(
-                HashtableLocation[dropxryz]), Convert.ToSingle(HashtableLocation[dropyryz]), Convert.ToSingle(HashtableLocation[dropzryz])
+                HashtableLocation[dropxrotation]), Convert.ToSingle(HashtableLocation[dropyrotation]), Convert.ToSingle(HashtableLocation[dropzrotation])
             );
 
             PlayerPrefs.SetInt("Timer", Convert.ToInt32(HashtableLocation[timer]));
-            PlayerPrefs.SetInt("Mid", Convert.ToInt32(HashtableLocation[midd]));
+            PlayerPrefs.SetInt("Mid", Convert.ToInt32(HashtableLocation[mid]));
 
             OnceStart = true;
         }
